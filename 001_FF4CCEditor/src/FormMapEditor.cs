@@ -265,7 +265,7 @@ namespace FF4CCEditor
 					listViewMaps.Items.Clear();
 					foreach (string fileName in files)
 					{	
-						string[] list = fileName.Split('\\');
+						string[] list = fileName.Split('\\', '/');
 						ListViewItem item = new ListViewItem(new string[]{list[list.Length - 1]});
 						listViewMaps.Items.Add(item);
 					}
@@ -277,7 +277,7 @@ namespace FF4CCEditor
 					listViewBackgrounds.Items.Add(item);
 					foreach (string fileName in files)
 					{	
-						string[] list = fileName.Split('\\');
+						string[] list = fileName.Split('\\', '/');
 						ListViewItem item1 = new ListViewItem(new string[]{list[list.Length - 1]});
 						listViewBackgrounds.Items.Add(item1);
 					}
@@ -984,7 +984,7 @@ namespace FF4CCEditor
 		{
 			try
 			{
-				string[] fileMapAux = fileMapA.Split('\\');
+				string[] fileMapAux = fileMapA.Split('\\', '/');
 				string fileMap = fileMapAux[fileMapAux.Length - 1];
 				int[] count = new int[tilesetName.Length];
 				for(int i = 0; i < count.Length; i++)
@@ -994,7 +994,7 @@ namespace FF4CCEditor
 				string[] files = fileMap.Split('_');
 				for(int i = 0; i < tilesetName.Length; i++)
 				{	
-					string[] file = tilesetName[i].Split('\\');
+					string[] file = tilesetName[i].Split('\\', '/');
 					for(int j = 0; j < files.Length; j++)
 					{
 						// Each underscore-separated part of the map name, followed by "_", is
@@ -1150,7 +1150,7 @@ namespace FF4CCEditor
 						}	
 					}
 				}
-				string[] fileNameA = fileName.Split('\\');
+				string[] fileNameA = fileName.Split('\\', '/');
 				string fileNameAux = fileNameA[fileNameA.Length - 1];
 				string tempst = "";
 				int count = 0; bool find = false;
@@ -1167,7 +1167,7 @@ namespace FF4CCEditor
 				fileNameAux = fileNameAux.Remove(fileNameAux.Length - 4);
 				for(int i = 0; i < hitsFiles.Length; i++)
 				{
-					string[] hitFileParts = hitsFiles[i].Split('\\');
+					string[] hitFileParts = hitsFiles[i].Split('\\', '/');
 					// A hit file name is compared after cutting its first three and last eight
 					// characters. The result must equal the trimmed map name exactly, case
 					// included.
@@ -1191,11 +1191,11 @@ namespace FF4CCEditor
 					{
 						map.HitCollission3[i] = Convert.ToInt32(file2[i]);
 					}
-					if(file2.Length > map.Width * map.Height * 2)
+					if(file2.Length >= map.Width * map.Height * 2)
 					{
 						for(int i = map.Width * map.Height; i < map.Width * map.Height * 2; i++)
 						{
-							map.HitCollission4[i] = Convert.ToInt32(file2[i]);
+							map.HitCollission4[i - map.Width * map.Height] = Convert.ToInt32(file2[i]);
 						}						
 					}
 				}
