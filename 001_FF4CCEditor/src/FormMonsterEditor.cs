@@ -32,7 +32,7 @@ namespace FF4CCEditor
         private string monsterPath4 = @"\menu\zukan\";
         private string monsterPicturesPath = @"\battle\DebugEnemy\";
         private string monsterPicturesPath2 = @"\menu\monster\";
-        private string eboot = "eboot.bin";
+        private string eboot = "EBOOT.BIN";
         /// <summary>
         /// Each .dat set lives in three places that EditFile and RestoreBackup write the same bytes
         /// to. These are the battle copy (fileName / fileName2), the tadat copy (filename3 /
@@ -991,14 +991,14 @@ namespace FF4CCEditor
             }
         }
         /// <summary>
-        /// Picks a serializer for the stream. In Format mode it tries detection from the data first
-        /// and falls back to XML metadata only when no format matches.
+        /// Picks a serializer for the stream. In Unspecified mode it tries detection from the data
+        /// first and falls back to XML metadata only when no format matches.
         /// </summary>
         private void OpenImportStream(Stream stream, string fullPath, TextureFormatMode mode)
         {
             var serializer2 = default(TextureFormatSerializer);
             MetadataReader metadata = null;
-            if (mode == TextureFormatMode.Unspecified)
+            if (mode == TextureFormatMode.Format)
                 serializer2 = TextureFormatSerializerProvider.FromStream(stream);
             else
             if (mode == TextureFormatMode.Metadata)
@@ -1710,7 +1710,7 @@ namespace FF4CCEditor
         #region DuplicateSpeed
         /// <summary>
         /// Doubles both speed bytes of every executable record, capped at 255: 100 becomes 200 and
-        /// 150 becomes 255. The result goes to EBOOT2.BIN, and eboot.bin is only read.
+        /// 150 becomes 255. The result goes to EBOOT2.BIN, and EBOOT.BIN is only read.
         /// </summary>
         private void DuplicateSpeed()
         {

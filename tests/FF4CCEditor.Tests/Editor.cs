@@ -44,6 +44,18 @@ namespace FF4CCEditor.Tests
         }
 
         /// <summary>
+        /// A decrypted EBOOT.BIN's bytes: "ELF" at 1-3 and revision byte 0xC8 at 24, which keeps
+        /// the viewers' default table addresses.
+        /// </summary>
+        public static byte[] Eboot(int length)
+        {
+            byte[] eboot = new byte[length];
+            "ELF".Select(c => (byte)c).ToArray().CopyTo(eboot, 1);
+            eboot[24] = 0xC8;
+            return eboot;
+        }
+
+        /// <summary>
         /// Writes a file below the data folder, making its folders.
         /// </summary>
         public static string Write(string relativePath, byte[] bytes)
