@@ -15,7 +15,7 @@ namespace FF4CCEditor
         #region atributos
 
         private string dataPath = "";
-        private string eboot = "eboot.bin";
+        private string eboot = "EBOOT.BIN";
         /// <summary>
         /// The order in which characters' growth blocks follow one another in the executable. Entry
         /// k names the list index that block k belongs to.
