@@ -1047,7 +1047,7 @@ namespace FF4CCEditor
 
             // The DAT dump skips the 2-byte count and takes the 36-byte record at 36 × id.
             if (cbItemSet.SelectedIndex == 0 || cbItemSet.SelectedIndex == 1)
-                itemData = File.ReadAllBytes(dataPath + itemPath + fileName).Skip(36 * item.Id + 2).Take(36).ToArray();
+                itemData = File.ReadAllBytes(cbItemSet.SelectedIndex == 0 ? dataPath + itemPath + fileName : dataPath + itemPath2 + fileName2).Skip(36 * item.Id + 2).Take(36).ToArray();
             else
                 itemData = File.ReadAllBytes(".\\" + eboot).Skip(24 * item.Id + address).Take(24).ToArray();
 

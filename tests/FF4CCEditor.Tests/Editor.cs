@@ -68,8 +68,8 @@ namespace FF4CCEditor.Tests
 
         /// <summary>
         /// Runs an action and answers each modal window it opens as a user would: a message box with
-        /// its first button (OK or Yes), any other dialog by closing it. Returns the message texts
-        /// and the dialogs' titles in order.
+        /// its first button (OK or Yes), any other dialog by closing it. Returns the message texts,
+        /// and the dialogs' titles each followed by its controls' texts, in order.
         /// </summary>
         public static List<string> Answer(Action action)
         {
@@ -86,7 +86,7 @@ namespace FF4CCEditor.Tests
                     }
                     else
                     {
-                        shown.Add(dialog.Text);
+                        shown.Add(string.Join(Environment.NewLine, new[] { dialog.Text }.Concat(dialog.Controls.Cast<Control>().Select(control => control.Text))));
                         dialog.DialogResult = DialogResult.Cancel;
                     }
                 }
