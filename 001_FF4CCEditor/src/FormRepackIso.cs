@@ -11,8 +11,8 @@ namespace FF4CCEditor
         #region Variables
         string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         string eboot = "EBOOT.BIN";
-        string pac0 = "pac0.bin";
-        string pac1 = "pac1.bin";
+        string pac0 = "PAC0.BIN";
+        string pac1 = "PAC1.BIN";
         string monster = "monster.dat";
         string monsterGil = "monster_gil.dat";
         string dummy = "dummy.bin";
@@ -210,7 +210,7 @@ namespace FF4CCEditor
             }            
         }
         /// <summary>
-        /// Builds the import list for ff4Archiver and waits for it to rebuild pac0.bin and pac1.bin
+        /// Builds the import list for ff4Archiver and waits for it to rebuild PAC0.BIN and PAC1.BIN
         /// in the working directory. The list is "archivePath=localFile" pairs joined by commas and
         /// passed as one quoted argument.
         /// </summary>
@@ -379,7 +379,7 @@ namespace FF4CCEditor
                     {
                         if (cbMonster.Checked || cbMonsterGil.Checked)
                         {
-                            // pac0.bin and pac1.bin must already sit in the program folder,
+                            // PAC0.BIN and PAC1.BIN must already sit in the program folder,
                             // because the archiver imports into them in place.
                             if (File.Exists(exePath + "\\" + pac0) && File.Exists(exePath + "\\" + pac1))
                             {
