@@ -68,6 +68,11 @@ namespace FF4CCEditor.Tests
             Assert.Equal(new decimal[] { 12, 1500, 300, 250, 40, 10, 12, 25 }, new[] { "nudLevel", "nudHP", "nudXP", "nudGil", "nudSTR", "nudMinSpeed", "nudMaxSpeed", "nudDropRate" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
             Assert.Equal(new[] { 5, 6, 1 }, new[] { "cbItem1", "cbItem2", "cbATB" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.True(Editor.Field<CheckBox>(form, "cbBoss").Checked);
+            hp.Value = 1600;
+            Assert.Single(Editor.Answer(() => Editor.Click(form, "button1_Click")));
+            Assert.Equal(eboot, File.ReadAllBytes("backup/EBOOT.BIN"));
+            Assert.Equal(1600, BitConverter.ToInt32(File.ReadAllBytes("edited/EBOOT.BIN"), 2799480 + 4));
+            Assert.Equal(File.ReadAllBytes("edited/EBOOT.BIN"), File.ReadAllBytes("EBOOT.BIN"));
 
             Assert.Empty(Editor.Answer(() => sets.SelectedIndex = 1));
             Assert.Equal(2, grid.Rows.Count);
