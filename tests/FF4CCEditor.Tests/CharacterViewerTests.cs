@@ -15,11 +15,6 @@ namespace FF4CCEditor.Tests
             return Tim2.File(8, 8, Tim2.Direct32, Enumerable.Repeat(Tim2.Rgba(colour), 64).SelectMany(b => b).ToArray());
         }
 
-        private static void Select(FormCharacter form, int row)
-        {
-            Assert.Empty(Editor.Answer(() => Editor.Call(form, "dgvChar_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row))));
-        }
-
         private static decimal[] Values(Form form, params string[] names)
         {
             return names.Select(name => Editor.Field<NumericUpDown>(form, name).Value).ToArray();
@@ -57,7 +52,7 @@ namespace FF4CCEditor.Tests
             DataGridView growth = Editor.Field<DataGridView>(form, "dgvLevels");
             ImageBox portrait = Editor.Field<ImageBox>(form, "imageBoxChar");
             Assert.Equal(33, characters.Rows.Count);
-            Select(form, 0);
+            Editor.ClickRow(form, "dgvChar_CellDoubleClick", 0);
             Assert.Equal(new decimal[] { 1, 99, 300, 50, 10000, 11, 12, 13, 14, 15, 1, 2 }, Values(form, "nudLevel", "nudLevelCap", "nudHP", "nudMP", "nudIXP", "nudSTR", "nudSPD", "nudSTM", "nudINT", "nudSPR", "nudTotalRight", "nudTotalLeft"));
             Assert.Equal(new[] { 1, 7, 9, 30, 40, 50 }, new[] { "cbHand", "cbRightHand", "cbLeftHand", "cbHead", "cbArmor", "cbArms" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.Equal(99, growth.Rows.Count);
@@ -67,7 +62,7 @@ namespace FF4CCEditor.Tests
 
             Assert.Empty(Editor.Answer(() => Editor.Field<ComboBox>(form, "cbGameSelect").SelectedIndex = 1));
             Assert.Equal(40, characters.Rows.Count);
-            Select(form, 3);
+            Editor.ClickRow(form, "dgvChar_CellDoubleClick", 3);
             Assert.Equal(new decimal[] { 5, 60, 1000, 80, 5 }, Values(form, "nudLevel", "nudLevelCap", "nudHP", "nudMP", "nudSTR"));
             Assert.Equal(new[] { 2, 3, 0, 4, 5, 6 }, new[] { "cbHand", "cbRightHand", "cbLeftHand", "cbHead", "cbArmor", "cbArms" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.Equal(99, growth.Rows.Count);

@@ -138,6 +138,15 @@ namespace FF4CCEditor.Tests
             }
         }
 
+        /// <summary>
+        /// Clicks a row of a viewer's list, which loads that record, and checks that no warning
+        /// shows.
+        /// </summary>
+        public static void ClickRow(Form form, string handler, int row)
+        {
+            Assert.Empty(Answer(() => Call(form, handler, null, new DataGridViewCellEventArgs(0, row))));
+        }
+
         public static void Click(Form form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);

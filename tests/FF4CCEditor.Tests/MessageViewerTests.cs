@@ -39,7 +39,7 @@ namespace FF4CCEditor.Tests
                     Assert.Empty(Editor.Answer(() => language.SelectedIndex = chosen.Index));
                 Assert.Equal(total, grid.Rows.Count);
                 Assert.Equal(new object[] { (uint)chosen.Offset, 7, chosen.Text, chosen.Name }, new[] { "Index", "Counter", "Message", "Language" }.Select(column => grid.Rows[7].Cells[column].Value));
-                Assert.Empty(Editor.Answer(() => Editor.Call(form, "dgvMessage_CellContentClick", grid, new DataGridViewCellEventArgs(0, 7))));
+                Editor.ClickRow(form, "dgvMessage_CellContentClick", 7);
                 Assert.Equal(chosen.Offset.ToString(), Editor.Field<TextBox>(form, "tbIndex").Text);
                 Assert.Equal(chosen.Text, Editor.Field<TextBox>(form, "tbMessage").Text);
             }

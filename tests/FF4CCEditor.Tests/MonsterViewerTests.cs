@@ -32,11 +32,6 @@ namespace FF4CCEditor.Tests
             return BitConverter.GetBytes((short)records.Length).Concat(records.SelectMany(r => r)).ToArray();
         }
 
-        private static void Select(FormMonsterEditor form, int row)
-        {
-            Assert.Empty(Editor.Answer(() => Editor.Call(form, "dgvMonsters_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row))));
-        }
-
         private static Color Shown(FormMonsterEditor form)
         {
             return ((Bitmap)Editor.Field<ImageBox>(form, "imageBoxMonster").Image).GetPixel(1, 0);
@@ -64,7 +59,7 @@ namespace FF4CCEditor.Tests
             NumericUpDown hp = Editor.Field<NumericUpDown>(form, "nudHP");
             Assert.Equal(2, sets.SelectedIndex);
             Assert.Equal(288, grid.Rows.Count);
-            Select(form, 0);
+            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 0);
             Assert.Equal(new decimal[] { 12, 1500, 300, 250, 40, 10, 12, 25 }, new[] { "nudLevel", "nudHP", "nudXP", "nudGil", "nudSTR", "nudMinSpeed", "nudMaxSpeed", "nudDropRate" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
             Assert.Equal(new[] { 5, 6, 1 }, new[] { "cbItem1", "cbItem2", "cbATB" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.True(Editor.Field<CheckBox>(form, "cbBoss").Checked);
@@ -78,13 +73,13 @@ namespace FF4CCEditor.Tests
             Assert.Equal(2, grid.Rows.Count);
             Assert.Empty(Editor.Answer(() => sets.SelectedIndex = 0));
             Assert.Equal(3, grid.Rows.Count);
-            Select(form, 0);
+            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 0);
             Assert.Equal("アイ", Editor.Field<TextBox>(form, "tbName").Text);
             Assert.Equal(800, hp.Value);
             Assert.Equal(new[] { true, true, false }, new[] { "cbBoss", "clbSpecialFlags2", "clbSpecialFlags" }.Select(name => Editor.Field<Control>(form, name)).Select(c => c is CheckBox ? ((CheckBox)c).Checked : c.Visible));
 
             // Monster 1 has two pictures; Next and Previous go from one to the other.
-            Select(form, 1);
+            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 1);
             Label pictures = Editor.Field<Label>(form, "lbTotalPictures");
             Assert.Equal("1 / 2", pictures.Text);
             Color first = Shown(form);
