@@ -133,6 +133,7 @@ namespace FF4CCEditor
 		private void FreeMemory()
 		{
 			try{
+				imageBox.Image = null;
 				if(layer1 != null){
 					layer1.Dispose();
 				}

@@ -76,6 +76,7 @@ namespace FF4CCEditor.Tests
             Editor.Write("CN_test/hm_test_01_hit.cns", Block(2, 0x01).Concat(Block(4, 0x50)).ToArray());
             int[][] background = Enumerable.Repeat(new[] { 1, 0 }, width * height).ToArray();
             Editor.Write("CN_test/town_test_bg.cn2", Map(background, Enumerable.Repeat(new[] { 0, 3 }, width * height).ToArray()));
+            Directory.CreateDirectory(Path.Combine(Editor.Data, "CN_other"));
 
             FormMapEditor form = Editor.Open(() => new FormMapEditor(Editor.Data));
             ListView folders = Editor.Field<ListView>(form, "listViewFolders");
@@ -83,9 +84,10 @@ namespace FF4CCEditor.Tests
             ListView backgrounds = Editor.Field<ListView>(form, "listViewBackgrounds");
             ImageBox imageBox = Editor.Field<ImageBox>(form, "imageBox");
             Assert.Equal(new[] { "No map loaded" }, Editor.Answer(() => Editor.Click(form, "saveMapAsPNGToolStripMenuItem_Click")));
-            Assert.Equal(new[] { "CN_test" }, folders.Items.Cast<ListViewItem>().Select(item => item.Text));
+            ListViewItem testFolder = folders.Items.Cast<ListViewItem>().Single(item => item.Text == "CN_test");
+            Assert.Equal(new[] { "CN_other", "CN_test" }, folders.Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(name => name));
 
-            Assert.Empty(Editor.Answer(() => folders.Items[0].Selected = true));
+            Assert.Empty(Editor.Answer(() => testFolder.Selected = true));
             Assert.Equal(new[] { "town_test_01.cn2" }, maps.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Equal(new[] { "No Background", "town_test_bg.cn2" }, backgrounds.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Empty(Editor.Answer(() => maps.Items[0].Selected = true));
@@ -123,6 +125,11 @@ namespace FF4CCEditor.Tests
             Assert.Equal(Expected(background[3], 16, 16), withBackground.GetPixel(16, 48));
             Assert.Empty(Editor.Answer(() => backgrounds.Items[0].Selected = true));
             Assert.Empty(Changed(output, Editor.Field<Bitmap>(form, "output")));
+
+            // Another folder frees the map's pictures, so none of them stays in the image box.
+            Assert.Empty(Editor.Answer(() => folders.Items.Cast<ListViewItem>().Single(item => item.Text == "CN_other").Selected = true));
+            Assert.Empty(maps.Items);
+            Assert.Null(imageBox.Image);
             form.Close();
         }
     }
