@@ -121,6 +121,7 @@ namespace FF4CCEditor
             this.openDataFolderToolStripMenuItem.Name = "openDataFolderToolStripMenuItem";
             this.openDataFolderToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.openDataFolderToolStripMenuItem.Text = "Open Data Folder";
+            this.openDataFolderToolStripMenuItem.Click += new System.EventHandler(this.btLoadData_Click);
             // 
             // closeToolStripMenuItem
             // 

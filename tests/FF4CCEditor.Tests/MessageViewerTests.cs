@@ -43,6 +43,8 @@ namespace FF4CCEditor.Tests
                 Assert.Equal(chosen.Offset.ToString(), Editor.Field<TextBox>(form, "tbIndex").Text);
                 Assert.Equal(chosen.Text, Editor.Field<TextBox>(form, "tbMessage").Text);
             }
+            // File > Open Data Folder asks for the folder as the button beside the grid does.
+            Assert.StartsWith("Browse For Folder", Editor.Answer(() => Editor.Field<ToolStripMenuItem>(form, "openDataFolderToolStripMenuItem").PerformClick()).Single());
             form.Close();
 
             Assert.Contains("message_en.lzs", Editor.Answer(() => new FormMessage(Editor.Folder).Close()).Single());
