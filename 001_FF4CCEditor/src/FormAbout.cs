@@ -16,8 +16,7 @@ namespace FF4CCEditor
         {
             InitializeComponent();
             Assembly[] assemblies = { Assembly.GetExecutingAssembly(), typeof(ImageBox).Assembly, typeof(TIM2Texture).Assembly };
-            tbAbout.Text = "Final Fantasy IV Complete Collection Editor" + Environment.NewLine + Environment.NewLine
-                + string.Join(Environment.NewLine, assemblies.Select(a => a.GetName().Name + " " + a.GetName().Version));
+            tbAbout.Text = string.Join(Environment.NewLine, assemblies.Select(a => a.GetName().Name + " " + a.GetName().Version));
         }
 
         private void btClose_Click(object sender, EventArgs e)

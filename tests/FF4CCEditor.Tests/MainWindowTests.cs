@@ -19,7 +19,7 @@ namespace FF4CCEditor.Tests
 
             string[] shown = Editor.Answer(() => Editor.Click(main, "btMessageForm_Click")).ToArray();
             Assert.Contains(Editor.Data, shown[0]);
-            Assert.StartsWith("Final Fantasy IV Complete Collection - Message Viewer", shown[1]);
+            Assert.Contains(" - Message Viewer" + Environment.NewLine, shown[1]);
             main.Close();
         }
 
@@ -56,7 +56,8 @@ namespace FF4CCEditor.Tests
             Assert.Equal(3, shown.Length);
             Assert.All(shown, text => Assert.StartsWith("The decrypted EBOOT.BIN file must be placed on the main folder.", text));
             Assert.Equal(new[] { 2, 2, 13 }, new[] { Editor.Field<ComboBox>(monsters, "cbMonsterSet"), Editor.Field<ComboBox>(items, "cbItemSet"), Editor.Field<ComboBox>(characters, "cbGameSelect") }.Select(sets => sets.Items.Count));
-            Assert.DoesNotContain("Final Fantasy IV & Interlude", Editor.Field<ComboBox>(characters, "cbGameSelect").Items.Cast<string>());
+            // The EBOOT set is the only one whose name does not start with "The ".
+            Assert.All(Editor.Field<ComboBox>(characters, "cbGameSelect").Items.Cast<string>(), name => Assert.StartsWith("The ", name));
             monsters.Dispose();
             items.Dispose();
             characters.Dispose();

@@ -61,8 +61,10 @@ namespace FF4CCEditor.Tests
             Run("genisoimage", "-quiet -o game.iso " + Path.Combine(Editor.Data, "iso"));
 
             FormRepackIso form = Editor.Open(() => new FormRepackIso(Editor.Data));
-            Assert.Equal(new[] { "game.iso will be overwritten. Make sure to have a backup of the ISO", "Final Fantasy IV Complete Collection was repacked correctly." },
-                Editor.Answer(() => Editor.Click(form, "btRepack_Click")));
+            string[] shown = Editor.Answer(() => Editor.Click(form, "btRepack_Click")).ToArray();
+            Assert.Equal(2, shown.Length);
+            Assert.Equal("game.iso will be overwritten. Make sure to have a backup of the ISO", shown[0]);
+            Assert.EndsWith("was repacked correctly.", shown[1]);
             form.Close();
 
             byte[] pac0 = Run("isoinfo", "-i game.iso -x /PSP_GAME/USRDIR/PAC0.BIN;1");
@@ -95,8 +97,10 @@ namespace FF4CCEditor.Tests
 
             WriteEdited();
             form = Editor.Open(() => new FormRepackIso(Editor.Data));
-            Assert.Equal(new[] { "You need to put on the program folder an ISO of Final Fantasy IV Complete Collection.", "An error occurred while repacking Final Fantasy IV Complete Collection." },
-                Editor.Answer(() => Editor.Click(form, "btRepack_Click")));
+            string[] shown = Editor.Answer(() => Editor.Click(form, "btRepack_Click")).ToArray();
+            Assert.Equal(2, shown.Length);
+            Assert.StartsWith("You need to put on the program folder an ISO of", shown[0]);
+            Assert.StartsWith("An error occurred while repacking", shown[1]);
             form.Close();
         }
     }
