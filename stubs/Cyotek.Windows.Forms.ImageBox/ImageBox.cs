@@ -83,7 +83,8 @@ namespace Cyotek.Windows.Forms
             base.OnPaint(e);
             if (image == null)
                 return;
-            Rectangle bounds = Rectangle.Intersect(ImageBounds(), ClientRectangle);
+            Rectangle imageBounds = ImageBounds();
+            Rectangle bounds = Rectangle.Intersect(imageBounds, ClientRectangle);
             using (Brush first = new SolidBrush(GridColor), second = new SolidBrush(GridColorAlternate))
             {
                 for (int y = bounds.Top; y < bounds.Bottom; y += cellSize)
@@ -95,7 +96,7 @@ namespace Cyotek.Windows.Forms
                     }
                 }
             }
-            e.Graphics.DrawImage(image, ImageBounds());
+            e.Graphics.DrawImage(image, imageBounds);
         }
     }
 }
