@@ -14,6 +14,11 @@ namespace FF4CCEditor
 
         private int totalItems;
         private ItemData[] itemList;
+        /// <summary>
+        /// Each item's record number in the EBOOT's first table, which does not hold the items in
+        /// id order.
+        /// </summary>
+        private int[] ebootRecord = new int[325];
         private string dataPath = "";
         private string itemPath2 = "\\tadat\\tadat\\";
         private string itemPath = "\\tadat\\sp\\tadat_06_gil\\";
@@ -113,6 +118,7 @@ namespace FF4CCEditor
 
                 //first loop
                 int hitItem = 0; //this will count how many items passed already
+                int record = 0;
 
                 byte[] valueData = new byte[4];
 
@@ -294,6 +300,7 @@ namespace FF4CCEditor
                         hit = 0;
                         //--------------------
                         itemList[hitItem].Id = hitItem;
+                        ebootRecord[hitItem] = record++;
                         // itemNames is indexed by item id, so the FF4CCitems resource needs at
                         // least 325 lines. Otherwise this throws and the load stops with a
                         // warning.
@@ -400,9 +407,9 @@ namespace FF4CCEditor
                         case 7:
                             //item value in gil
                             valueData[Math.Abs(hit - 4)] = data;
-                            // The value is converted as soon as offset 6 arrives, and the buffer
-                            // is then zeroed.
-                            if (hit == 6)
+                            // The value is converted once its last byte, offset 7, arrives, and
+                            // the buffer is then zeroed.
+                            if (hit == 7)
                             {
                                 item.Value = BitConverter.ToInt32(valueData, 0);
                                 itemList[hitItem].Value = BitConverter.ToInt32(valueData, 0);
@@ -935,7 +942,9 @@ namespace FF4CCEditor
             try
             {
                 // All four click events and the double-click come here. A header click gives
-                // RowIndex -1, which makes FillItem throw into its own catch.
+                // RowIndex -1, which loads nothing.
+                if (e.RowIndex < 0)
+                    return;
                 FillItem(e.RowIndex);
                 loadItem();
             }
@@ -1043,88 +1052,95 @@ namespace FF4CCEditor
 
         private void btDebug_Click(object sender, EventArgs e)
         {
-            byte[] itemData;
-
-            // The DAT dump skips the 2-byte count and takes the 36-byte record at 36 × id.
-            if (cbItemSet.SelectedIndex == 0 || cbItemSet.SelectedIndex == 1)
-                itemData = File.ReadAllBytes(cbItemSet.SelectedIndex == 0 ? dataPath + itemPath + fileName : dataPath + itemPath2 + fileName2).Skip(36 * item.Id + 2).Take(36).ToArray();
-            else
-                itemData = File.ReadAllBytes(".\\" + eboot).Skip(24 * item.Id + address).Take(24).ToArray();
-
-            string contents = "";
-
-            int hit = 0;
-            //hex display
-            foreach (var data in itemData)
+            try
             {
-                hit++;
+                byte[] itemData;
 
-                // The 0 pad keeps each byte at two hex digits, for example 0x0A shows as "0A".
-                if (data <= 0xF)
-                    contents += "0";
+                // The DAT dump skips the 2-byte count and takes the 36-byte record at 36 × id.
+                if (cbItemSet.SelectedIndex == 0 || cbItemSet.SelectedIndex == 1)
+                    itemData = File.ReadAllBytes(cbItemSet.SelectedIndex == 0 ? dataPath + itemPath + fileName : dataPath + itemPath2 + fileName2).Skip(36 * item.Id + 2).Take(36).ToArray();
+                else
+                    itemData = File.ReadAllBytes(".\\" + eboot).Skip(24 * ebootRecord[item.Id] + address).Take(24).ToArray();
 
-                contents += data.ToString("X") + " ";
+                string contents = "";
 
-                // A line break is added after every 16 bytes.
-                if (hit == 16)
-                {
-                    hit = 0;
-                    contents += "\r\n";
-                }
-            }
-
-            if (cbItemSet.SelectedIndex == 2)
-            {
-                // The 10-byte affinity record for this id comes from the address3 table.
-                byte[] itemStatsData = File.ReadAllBytes(".\\" + eboot).Skip(10 * item.Id + address3).Take(10).ToArray();
-
-                hit = 0;
+                int hit = 0;
                 //hex display
-                contents = contents + "\r\n\r\n";
-                foreach (var data in itemStatsData)
+                foreach (var data in itemData)
                 {
                     hit++;
 
+                    // The 0 pad keeps each byte at two hex digits, for example 0x0A shows as "0A".
                     if (data <= 0xF)
                         contents += "0";
 
                     contents += data.ToString("X") + " ";
 
-                    if (hit == 10)
-                    {
-                        hit = 0;
-                        contents += "\r\n";
-                    }
-                }
-
-                // The 16-byte value and effect record for this id comes from the address2 table.
-                byte[] itemSpellData = File.ReadAllBytes(".\\" + eboot).Skip(16 * item.Id + address2).Take(16).ToArray();
-
-                hit = 0;
-                //hex display
-                contents = contents + "\r\n\r\n";
-                foreach (var data in itemSpellData)
-                {
-                    hit++;
-
-                    if (data <= 0xF)
-                        contents += "0";
-
-                    contents += data.ToString("X") + " ";
-
+                    // A line break is added after every 16 bytes.
                     if (hit == 16)
                     {
                         hit = 0;
                         contents += "\r\n";
                     }
                 }
-            }
 
-            FormDebug frmDebug = new FormDebug(contents, "item " + item.Id.ToString() + " - " + itemNames[item.Id]);
-            frmDebug.ShowDialog();
-            // ShowDialog does not dispose the form, so it is closed and disposed explicitly.
-            frmDebug.Close();
-            frmDebug.Dispose();
+                if (cbItemSet.SelectedIndex == 2)
+                {
+                    // The 10-byte affinity record for this id comes from the address3 table.
+                    byte[] itemStatsData = File.ReadAllBytes(".\\" + eboot).Skip(10 * item.Id + address3).Take(10).ToArray();
+
+                    hit = 0;
+                    //hex display
+                    contents = contents + "\r\n\r\n";
+                    foreach (var data in itemStatsData)
+                    {
+                        hit++;
+
+                        if (data <= 0xF)
+                            contents += "0";
+
+                        contents += data.ToString("X") + " ";
+
+                        if (hit == 10)
+                        {
+                            hit = 0;
+                            contents += "\r\n";
+                        }
+                    }
+
+                    // The 16-byte value and effect record for this id comes from the address2 table.
+                    byte[] itemSpellData = File.ReadAllBytes(".\\" + eboot).Skip(16 * item.Id + address2).Take(16).ToArray();
+
+                    hit = 0;
+                    //hex display
+                    contents = contents + "\r\n\r\n";
+                    foreach (var data in itemSpellData)
+                    {
+                        hit++;
+
+                        if (data <= 0xF)
+                            contents += "0";
+
+                        contents += data.ToString("X") + " ";
+
+                        if (hit == 16)
+                        {
+                            hit = 0;
+                            contents += "\r\n";
+                        }
+                    }
+                }
+
+                FormDebug frmDebug = new FormDebug(contents, "item " + item.Id.ToString() + " - " + itemNames[item.Id]);
+                frmDebug.ShowDialog();
+                // ShowDialog does not dispose the form, so it is closed and disposed explicitly.
+                frmDebug.Close();
+                frmDebug.Dispose();
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         /// <summary>

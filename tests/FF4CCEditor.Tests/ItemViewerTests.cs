@@ -36,7 +36,7 @@ namespace FF4CCEditor.Tests
             byte[] eboot = Editor.Eboot(2632120);
             // The first table holds item 252 at its 177th record; the value table is in id order.
             eboot[2618052 + 176 * 24 + 4] = 99;
-            new byte[] { 5, 0, 0, 0, 0x40, 0x1F }.CopyTo(eboot, 2626920 + 252 * 16);
+            new byte[] { 5, 0, 0, 0, 0x40, 0x1F, 0, 1 }.CopyTo(eboot, 2626920 + 252 * 16);
             eboot[2626920 + 200 * 16 + 12] = 50;
             File.WriteAllBytes("EBOOT.BIN", eboot);
             byte[] gil = BitConverter.GetBytes((short)2).Concat(Record(3, 10, 1)).Concat(Record(5, 1500, 42)).ToArray();
@@ -49,8 +49,9 @@ namespace FF4CCEditor.Tests
             DataGridView grid = Editor.Field<DataGridView>(form, "dgvItems");
             Assert.Equal(325, grid.Rows.Count);
             Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 252);
-            Assert.Equal(new decimal[] { 99, 8000 }, new[] { "nudAttack", "nudValue" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
+            Assert.Equal(new decimal[] { 99, 0x01001F40 }, new[] { "nudAttack", "nudValue" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
             Assert.Equal("Swords", Editor.Field<TextBox>(form, "tbType").Text);
+            Assert.Contains("00 00 00 00 63 00 ", Editor.Answer(() => Editor.Click(form, "btDebug_Click")).Single());
             Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 200);
             Assert.Equal(47, Editor.Field<ComboBox>(form, "cbUseEffect").SelectedIndex);
 
@@ -72,6 +73,11 @@ namespace FF4CCEditor.Tests
             Assert.StartsWith("item 1 - Item 001", debug);
             Assert.Contains(string.Join(" ", afterYears.Skip(2 + 36).Take(16).Select(b => b.ToString("X2"))), debug);
             form.Close();
+
+            // Before a folder is loaded, Debug warns.
+            FormItemEditor unloaded = Editor.Open(() => new FormItemEditor(""));
+            Assert.Single(Editor.Answer(() => Editor.Click(unloaded, "btDebug_Click")));
+            unloaded.Close();
         }
     }
 }
