@@ -22,8 +22,9 @@ namespace FF4CCEditor
             {
                 string[] lines = File.ReadAllLines(inipath);
                 // Only the first line is read. The config file holds nothing but the data folder
-                // path.
-                dataPath = lines[0];
+                // path; an empty file leaves no folder chosen.
+                if (lines.Length > 0)
+                    dataPath = lines[0];
             }
         }
         #region MenuItems
@@ -135,16 +136,22 @@ namespace FF4CCEditor
                         p.StartInfo = new ProcessStartInfo("FF4_unpac.exe");
                         p.Start();
                         p.WaitForExit();
+                        if (p.ExitCode != 0)
+                            throw new Exception("FF4_unpac.exe failed with exit code " + p.ExitCode + ".");
                         //LZSExtract
                         Process p2 = new Process();
                         p2.StartInfo = new ProcessStartInfo("FF4_LZSExtract.exe");
                         p2.Start();
                         p2.WaitForExit();
+                        if (p2.ExitCode != 0)
+                            throw new Exception("FF4_LZSExtract.exe failed with exit code " + p2.ExitCode + ".");
                         //LZTX_Unpack
                         Process p3 = new Process();
                         p3.StartInfo = new ProcessStartInfo("FF4LZTX_unpack.exe");
                         p3.Start();
                         p3.WaitForExit();
+                        if (p3.ExitCode != 0)
+                            throw new Exception("FF4LZTX_unpack.exe failed with exit code " + p3.ExitCode + ".");
 
                         DialogResult dialogResult = MessageBox.Show("Data extracted succesfully. Do you want to load the data?", "Load Data", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dialogResult == DialogResult.Yes)

@@ -12,6 +12,8 @@ namespace FF4CCEditor.Tests
         public void StartHandsTheFolderInConfigIniToTheViewers()
         {
             Editor.Reset();
+            File.WriteAllText("config.ini", "");
+            Editor.Open(() => new FormMain()).Close();
             File.WriteAllText("config.ini", Editor.Data);
             FormMain main = Editor.Open(() => new FormMain());
             Assert.Equal(8, main.Controls.OfType<Button>().Count());
