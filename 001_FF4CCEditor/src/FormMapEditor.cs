@@ -172,6 +172,7 @@ namespace FF4CCEditor
 				}
 				if(output != null){
 					output.Dispose();
+					output = null;
 				}
 				if(layerTakarabako != null){
 					layerTakarabako.Dispose();
@@ -246,9 +247,9 @@ namespace FF4CCEditor
 				foreach (var value in list)
 				{	
 					string fileAux = value.ToString();
-					// Drops the chosen folder path and its separator, leaving only the subfolder
-					// name. listViewFolders_SelectedIndexChanged joins it back onto folderPath.
-					ListViewItem item = new ListViewItem(new string[]{fileAux.Remove(0, folderPath.Length + 1)});	
+					// Keeps only the subfolder name. listViewFolders_SelectedIndexChanged joins it
+					// back onto folderPath.
+					ListViewItem item = new ListViewItem(new string[]{Path.GetFileName(fileAux)});	
 					listViewFolders.Items.Add(item);
 				}
 			}
@@ -295,7 +296,7 @@ namespace FF4CCEditor
         {		
         	try
 			{
-				using (Stream stream = File.Open(name, FileMode.Open))
+				using (Stream stream = File.OpenRead(name))
 				{
 					OpenImportStream(stream, name, mode, i, bg);
 				}
@@ -1292,6 +1293,7 @@ namespace FF4CCEditor
 					layerTakarabako4 = layerTak;
 				}
 				graphics.Dispose();
+				graphicsTa.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -1506,6 +1508,9 @@ namespace FF4CCEditor
 				    // Row 0 is the "No Background" entry added by fillListView, so background file
 				    // n sits at row n+1.
 				    if(curItem == 0){
+					    // A background chosen before replaced map, so the map's own data is
+					    // loaded again.
+					    loadMapData(mapsName[listViewMaps.SelectedIndices[0]]);
 						CreateOutput(layer1, layer2, map.Width, map.Height, false);	
 				    }else{
 					    // Loading the background replaces map, so the collision outputs below are
@@ -1563,12 +1568,13 @@ namespace FF4CCEditor
 					SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 					saveFileDialog1.Filter = "PNG Image|*.png";
 					saveFileDialog1.Title = "Save map as an Image File";
-					// The suggested file name is the selected map's entry. This throws when no map
-					// row is selected, and the catch reports it.
-					saveFileDialog1.FileName = listViewMaps.SelectedItems[0].Text;
+					// The suggested file name is the selected map's entry without its extension, so
+					// the dialog adds .png. This throws when no map row is selected, and the catch
+					// reports it.
+					saveFileDialog1.FileName = Path.GetFileNameWithoutExtension(listViewMaps.SelectedItems[0].Text);
 					if(saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "")
 					{						
-						output.Save(saveFileDialog1.FileName + ".png", ImageFormat.Png);
+						output.Save(saveFileDialog1.FileName, ImageFormat.Png);
 					}
 				}else
 				{					

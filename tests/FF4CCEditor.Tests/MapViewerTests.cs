@@ -74,8 +74,11 @@ namespace FF4CCEditor.Tests
             int[][] layer2 = { new[] { 0, 3 }, new[] { 0, 3 }, new[] { 0, 3 }, new[] { 0, 3 }, new[] { 0, 3 }, new[] { 7, 2 } };
             Editor.Write("CN_test/town_test_01.cn2", Map(layer1, layer2, Block(0, 0x01), Block(1, 0x20)));
             Editor.Write("CN_test/hm_test_01_hit.cns", Block(2, 0x01).Concat(Block(4, 0x50)).ToArray());
-            int[][] background = Enumerable.Repeat(new[] { 1, 0 }, width * height).ToArray();
-            Editor.Write("CN_test/town_test_bg.cn2", Map(background, Enumerable.Repeat(new[] { 0, 3 }, width * height).ToArray()));
+            // The background is a row taller than the map.
+            int[][] background = Enumerable.Repeat(new[] { 1, 0 }, width * (height + 1)).ToArray();
+            byte[] backgroundMap = Map(background, Enumerable.Repeat(new[] { 0, 3 }, width * (height + 1)).ToArray());
+            backgroundMap[2] = height + 1;
+            Editor.Write("CN_test/town_test_bg.cn2", backgroundMap);
             Directory.CreateDirectory(Path.Combine(Editor.Data, "CN_other"));
 
             FormMapEditor form = Editor.Open(() => new FormMapEditor(Editor.Data));
@@ -87,7 +90,9 @@ namespace FF4CCEditor.Tests
             ListViewItem testFolder = folders.Items.Cast<ListViewItem>().Single(item => item.Text == "CN_test");
             Assert.Equal(new[] { "CN_other", "CN_test" }, folders.Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(name => name));
 
-            Assert.Empty(Editor.Answer(() => testFolder.Selected = true));
+            // Tilesets load while another program reads them.
+            using (File.OpenRead(Path.Combine(Editor.Data, "CN_test/town_a_base.tm2")))
+                Assert.Empty(Editor.Answer(() => testFolder.Selected = true));
             Assert.Equal(new[] { "town_test_01.cn2" }, maps.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Equal(new[] { "No Background", "town_test_bg.cn2" }, backgrounds.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Empty(Editor.Answer(() => maps.Items[0].Selected = true));
@@ -125,10 +130,13 @@ namespace FF4CCEditor.Tests
             Assert.Equal(Expected(background[3], 16, 16), withBackground.GetPixel(16, 48));
             Assert.Empty(Editor.Answer(() => backgrounds.Items[0].Selected = true));
             Assert.Empty(Changed(output, Editor.Field<Bitmap>(form, "output")));
+            Assert.Equal(output.Size, Editor.Field<Bitmap>(form, "output").Size);
 
             // Another folder frees the map's pictures, so none of them stays in the image box.
             Assert.Empty(Editor.Answer(() => folders.Items.Cast<ListViewItem>().Single(item => item.Text == "CN_other").Selected = true));
             Assert.Empty(maps.Items);
+            Assert.Null(imageBox.Image);
+            Editor.Field<CheckBox>(form, "checkBoxHit").Checked = true;
             Assert.Null(imageBox.Image);
             form.Close();
         }
