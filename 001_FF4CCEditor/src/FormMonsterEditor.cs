@@ -120,7 +120,12 @@ namespace FF4CCEditor
                             dgvMonsters.Columns[i].Visible = false;
                     }
                     // SelectedIndex of these boxes is used as the item number in both directions,
-                    // so line i of the item resource must name item i.
+                    // so line i of the item resource must name item i. They are refilled on every
+                    // load.
+                    cbItem1.Items.Clear();
+                    cbItem2.Items.Clear();
+                    cbItem3.Items.Clear();
+                    cbItem4.Items.Clear();
                     foreach (var item in itemNames)
                     {
                         cbItem1.Items.Add(item);
@@ -188,7 +193,7 @@ namespace FF4CCEditor
                         btPrevious.Enabled = false;
                         btNext.Enabled = false;
                     }
-                    imageBoxMonster.Image = texture.GetImage();
+                    imageBoxMonster.Image = texture?.GetImage();
                 }
             }
             catch (Exception e)
@@ -252,6 +257,8 @@ namespace FF4CCEditor
                                 oppositeBytes.Reverse();
                                 m.HP = BitConverter.ToInt32(oppositeBytes, 0);
                                 monsterList[k].HP = BitConverter.ToInt32(oppositeBytes, 0);
+                                // The two-byte fields that follow leave the high bytes as zero.
+                                Array.Clear(oppositeBytes, 0, 4);
                             }
                             break;
                         case 8:
@@ -564,6 +571,9 @@ namespace FF4CCEditor
                                 oppositeBytes.Reverse();
                                 m.Gil = BitConverter.ToInt32(oppositeBytes, 0);
                                 monsterList[k].Gil = BitConverter.ToInt32(oppositeBytes, 0);
+                                // The two-byte item fields that follow leave the high bytes as
+                                // zero.
+                                Array.Clear(oppositeBytes, 0, 4);
                             }
                         }
                         if (monsterByteLimit == 32)
@@ -742,6 +752,7 @@ namespace FF4CCEditor
                     {
                         getCounter = false;
                         pointerCounter = Convert.ToInt32(item);
+                        monsterList[k].NameLength = pointerCounter;
                         monsterByte = pointerCounter + counter;
                         getName = true;
                     }
@@ -917,12 +928,15 @@ namespace FF4CCEditor
         #region dgvMonsters_CellDoubleClick
         /// <summary>
         /// Wired to click, content click and both double-click events, so any click on a cell loads
-        /// that row. RowIndex is used directly as the index into monsterList.
+        /// that row. RowIndex is used directly as the index into monsterList; a header click,
+        /// RowIndex -1, loads nothing.
         /// </summary>
         void dgvMonsters_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
+                if (e.RowIndex < 0)
+                    return;
                 FillMonster(e.RowIndex);
                 loadMonster();
             }
@@ -936,8 +950,7 @@ namespace FF4CCEditor
         /// <summary>
         /// Decodes one two-byte pair: the first byte chooses one of three tables and the second
         /// byte indexes it. A pair the table gives no text for, or whose first byte is none of the
-        /// three, is written as placeholder text. The hex forms of that text are several characters
-        /// long, which searchMonsterFile counts as extra name bytes.
+        /// three, is written as placeholder text.
         /// </summary>
         private void TableNameChar(byte[] name)
         {
@@ -980,7 +993,9 @@ namespace FF4CCEditor
         {
             try
             {
-                using (Stream stream = File.Open(name, FileMode.Open))
+                // A picture that fails to load leaves no texture, so no earlier one is shown.
+                texture = null;
+                using (Stream stream = File.OpenRead(name))
                 {
                     OpenImportStream(stream, name, mode);
                 }
@@ -1238,7 +1253,7 @@ namespace FF4CCEditor
                     // The label is 1-based, so index 0 shows "1 / n".
                     lbTotalPictures.Text = currentPicture + 1 + " / " + monsterPicturesAux.Length;
                     openTiles(monsterPicturesAux[currentPicture]);
-                    imageBoxMonster.Image = texture.GetImage();
+                    imageBoxMonster.Image = texture?.GetImage();
                 }
             }
             catch (Exception ex)
@@ -1258,7 +1273,7 @@ namespace FF4CCEditor
                     currentPicture++;
                     lbTotalPictures.Text = currentPicture + 1 + " / " + monsterPicturesAux.Length;
                     openTiles(monsterPicturesAux[currentPicture]);
-                    imageBoxMonster.Image = texture.GetImage();
+                    imageBoxMonster.Image = texture?.GetImage();
                 }
             }
             catch (Exception ex)
@@ -1557,15 +1572,13 @@ namespace FF4CCEditor
                 int monsterByteLimit = 45;
                 for (int i = 0; i <= id; i++)
                 {
-                    // Each record takes its name bytes, counted here as Name.Length * 2, plus 45
-                    // data bytes plus 1 length byte. This count holds only when every two-byte
-                    // pair of the name decoded to exactly one character. The "<0x..>" and "|0x..|"
-                    // forms written by TableNameChar are longer than one character for one pair.
-                    address = address + ((monsterList[i].Name.Length) * 2) + monsterByteLimit + 1;
+                    // Each record takes its name bytes, as its length byte gives them, plus 45 data
+                    // bytes plus 1 length byte.
+                    address = address + monsterList[i].NameLength + monsterByteLimit + 1;
                 }
                 // The sum runs through record id itself, so its 45 data bytes are taken back off,
                 // and 2 is added for the record count at the head of the file. Example: record 0
-                // with a 4-character name gives 8 + 45 + 1 = 54, then 54 + 2 - 45 = 11. That is 2
+                // with an 8-byte name gives 8 + 45 + 1 = 54, then 54 + 2 - 45 = 11. That is 2
                 // count bytes, 1 length byte and 8 name bytes, so byte 11 is its Level.
                 address = address + 2 - monsterByteLimit;
                 return address;

@@ -28,6 +28,10 @@ namespace FF4CCEditor
         /// Item names by item id, "" past the end of the item list.
         /// </summary>
         public string[] decodeItems = items;
+        /// <summary>
+        /// The name's length in bytes, as the record's length byte in a .dat file gives it.
+        /// </summary>
+        public int NameLength;
 
         public int Id { get; set; }
         public string Monster { get; set; }
