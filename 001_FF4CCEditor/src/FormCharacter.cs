@@ -1682,6 +1682,9 @@ namespace FF4CCEditor
         {
             try
             {
+                // A header click gives RowIndex -1, which loads nothing.
+                if (e.RowIndex < 0)
+                    return;
                 FillChar(e.RowIndex);
                 loadCharacter();
             }
@@ -1799,7 +1802,9 @@ namespace FF4CCEditor
         {
             try
             {
-                using (Stream stream = File.Open(name, FileMode.Open))
+                // A portrait that fails to load leaves no texture, so no earlier one is shown.
+                texture = null;
+                using (Stream stream = File.OpenRead(name))
                 {
                     OpenImportStream(stream, name, mode);
                 }
@@ -1988,7 +1993,7 @@ namespace FF4CCEditor
                 // If no file matched, pic[0] throws and the warning is shown, leaving the image
                 // box empty.
                 openTiles(pic[0], TextureFormatMode.Unspecified);
-                imageBoxChar.Image = texture.GetImage();
+                imageBoxChar.Image = texture?.GetImage();
             }
 			catch(Exception ex)
 			{

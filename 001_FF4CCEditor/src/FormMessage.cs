@@ -146,12 +146,14 @@ namespace FF4CCEditor
 
         /// <summary>
         /// All four click events of the grid are wired to this handler. Clicking a header gives a
-        /// RowIndex of -1, and the resulting exception is caught here and shown as a warning.
+        /// RowIndex of -1, which loads nothing.
         /// </summary>
         private void dgvMessage_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
+                if (e.RowIndex < 0)
+                    return;
                 // Fields are copied into m1, so m1 never aliases an entry of the array that a
                 // language change replaces.
                 m1.Index = this.messages[e.RowIndex].Index;

@@ -52,7 +52,9 @@ namespace FF4CCEditor.Tests
             DataGridView growth = Editor.Field<DataGridView>(form, "dgvLevels");
             ImageBox portrait = Editor.Field<ImageBox>(form, "imageBoxChar");
             Assert.Equal(33, characters.Rows.Count);
-            Editor.ClickRow(form, "dgvChar_CellDoubleClick", 0);
+            // Portraits load while another program reads them.
+            using (File.OpenRead(Path.Combine(Editor.Data, "menu/menu_common_4/face_4_00.tm2")))
+                Editor.ClickRow(form, "dgvChar_CellDoubleClick", 0);
             Assert.Equal(new decimal[] { 1, 99, 300, 50, 10000, 11, 12, 13, 14, 15, 1, 2 }, Values(form, "nudLevel", "nudLevelCap", "nudHP", "nudMP", "nudIXP", "nudSTR", "nudSPD", "nudSTM", "nudINT", "nudSPR", "nudTotalRight", "nudTotalLeft"));
             Assert.Equal(new[] { 1, 7, 9, 30, 40, 50 }, new[] { "cbHand", "cbRightHand", "cbLeftHand", "cbHead", "cbArmor", "cbArms" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.Equal(99, growth.Rows.Count);
