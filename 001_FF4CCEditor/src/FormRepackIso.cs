@@ -253,13 +253,12 @@ namespace FF4CCEditor
                 tbOutput.Text += "Compressing " + pac0 + " and " + pac1 + ".\r\n";
                 myProcess.Start();
                 myProcess.BeginOutputReadLine();
-                // Output is read asynchronously, so redirectedOutput here holds only whatever line
-                // the handler stored before this point, which may be the previous run's text or
-                // empty.
-                tbOutput.Text += redirectedOutput + "\r\n";
-                // The result is reported as success once the tool exits; its exit code is not
-                // examined.
+                // WaitForExit also waits for the end of the output, so redirectedOutput then holds
+                // the tool's last line. A tool that fails ends the repack here.
                 myProcess.WaitForExit();
+                tbOutput.Text += redirectedOutput + "\r\n";
+                if (myProcess.ExitCode != 0)
+                    throw new Exception("ff4Archiver.exe failed with exit code " + myProcess.ExitCode + ".");
                 tbOutput.Text += "Compression of " + pac0 + " and " + pac1 + " ended correctly.\r\n";
                 return true;
             }
@@ -278,7 +277,9 @@ namespace FF4CCEditor
         {
             try
             {
-                redirectedOutput = e.Data;
+                // The end of the output comes as a last call with no data.
+                if (e.Data != null)
+                    redirectedOutput = e.Data;
             }
             catch (Exception exception)
             {
@@ -316,6 +317,8 @@ namespace FF4CCEditor
                     myProcess.StartInfo.Arguments = "\"" + isoName + "\" " + replacePac0 + " .\\" + pac0;
                     myProcess.Start();
                     myProcess.WaitForExit();
+                    if (myProcess.ExitCode != 0)
+                        throw new Exception("UMD-replace.exe failed with exit code " + myProcess.ExitCode + ".");
                     tbOutput.Text += "Inserting " + pac1 + " on " + isoName + ".\r\n";
                     myProcess.StartInfo.Arguments = "\"" + isoName + "\" " + replacePac1 + " .\\" + dummy;
                     myProcess.Start();
@@ -323,6 +326,8 @@ namespace FF4CCEditor
                     myProcess.StartInfo.Arguments = "\"" + isoName + "\" " + replacePac1 + " .\\" + pac1;
                     myProcess.Start();
                     myProcess.WaitForExit();
+                    if (myProcess.ExitCode != 0)
+                        throw new Exception("UMD-replace.exe failed with exit code " + myProcess.ExitCode + ".");
                 }
                 if (cbEboot.Checked)
                 {
@@ -341,10 +346,12 @@ namespace FF4CCEditor
                     myProcess.StartInfo.Arguments = "\"" + isoName + "\" " + replaceEboot + " ." + editedPath + eboot;
                     myProcess.Start();
                     myProcess.WaitForExit();
+                    if (myProcess.ExitCode != 0)
+                        throw new Exception("UMD-replace.exe failed with exit code " + myProcess.ExitCode + ".");
                 }
-                // Success here means every tool started and exited; their exit codes and output
-                // are not examined.
-                return true;
+                // Success here means each real file went into the ISO; with no file chosen nothing
+                // was repacked.
+                return cbMonster.Checked || cbMonsterGil.Checked || cbEboot.Checked;
             }
             catch (Exception exception)
             {

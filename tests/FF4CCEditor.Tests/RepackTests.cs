@@ -21,6 +21,18 @@ namespace FF4CCEditor.Tests
             File.WriteAllBytes("edited/EBOOT.BIN", Editor.Eboot(5000).Select(b => (byte)(b ^ 0x33)).ToArray());
         }
 
+        private static readonly string[] lzs = { "battle/BattleTAMonster.lzs", "menu/zukan.lzs", "tadat/tadat.lzs", "tadat/sp/tadat_06_gil.lzs" };
+
+        /// <summary>
+        /// The four unpacked archives that the monster tables go into.
+        /// </summary>
+        private static void WriteArchives()
+        {
+            int[] sizes = { 80000, 400000, 310000, 130000 };
+            for (int i = 0; i < lzs.Length; i++)
+                Editor.Write(lzs[i], Enumerable.Repeat((byte)0xAA, sizes[i]).ToArray());
+        }
+
         /// <summary>
         /// Runs a program of genisoimage's package and returns what it printed.
         /// </summary>
@@ -48,10 +60,7 @@ namespace FF4CCEditor.Tests
         {
             Editor.Reset();
             WriteEdited();
-            string[] lzs = { "battle/BattleTAMonster.lzs", "menu/zukan.lzs", "tadat/tadat.lzs", "tadat/sp/tadat_06_gil.lzs" };
-            int[] sizes = { 80000, 400000, 310000, 130000 };
-            for (int i = 0; i < lzs.Length; i++)
-                Editor.Write(lzs[i], Enumerable.Repeat((byte)0xAA, sizes[i]).ToArray());
+            WriteArchives();
             Func<int, Tuple<string, byte[]>> entry = i => Tuple.Create("/data/" + lzs[i], File.ReadAllBytes(Path.Combine(Editor.Data, lzs[i])));
             File.WriteAllBytes("PAC0.BIN", UncompressTests.Pac(entry(0), entry(1)));
             File.WriteAllBytes("PAC1.BIN", UncompressTests.Pac(entry(2), entry(3)));
@@ -101,6 +110,16 @@ namespace FF4CCEditor.Tests
             Assert.Equal(2, shown.Length);
             Assert.StartsWith("You need to put on the program folder an ISO of", shown[0]);
             Assert.StartsWith("An error occurred while repacking", shown[1]);
+
+            // The archiver refuses PAC files that hold none of the archives.
+            WriteArchives();
+            File.WriteAllBytes("PAC0.BIN", UncompressTests.Pac());
+            File.WriteAllBytes("PAC1.BIN", UncompressTests.Pac());
+            File.WriteAllBytes("game.iso", new byte[2048]);
+            shown = Editor.Answer(() => Editor.Click(form, "btRepack_Click")).ToArray();
+            Assert.Equal(3, shown.Length);
+            Assert.StartsWith("ff4Archiver.exe", shown[1]);
+            Assert.StartsWith("An error occurred while repacking", shown[2]);
             form.Close();
         }
     }
