@@ -83,6 +83,7 @@ namespace ff4lzs_unpack
                 WriteFile(reader, finalfilename, filepos, dataOffset, dataLength);
 
             }
+            reader.Close();
         }
         static void WriteFile(BinaryReader reader, string outfilename, int pos, int offset, int length)
         {

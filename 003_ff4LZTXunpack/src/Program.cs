@@ -49,9 +49,12 @@ namespace ff4LZTX_unpack
                 lzstream.Read(checkMagic, 0, 4);
                 magi = BitConverter.ToInt32(checkMagic, 0);
 
-                // Files without this header are skipped, leaving the input stream open.
+                // Files without this header are skipped.
                 if (magi != 0x58545A4C)
+                {
+                    lzstream.Close();
                     return;
+                }
 
                 path.Append(Path.GetExtension(filename));
                 fs = File.Create(path.ToString());
@@ -72,7 +75,10 @@ namespace ff4LZTX_unpack
                 magi = BitConverter.ToInt32(checkMagic, 0);
 
                 if (magi != 0x324D4954)
+                {
+                    lzstream.Close();
                     return;
+                }
 
                 path.Append(".tm2");
                 fs = File.Create(path.ToString());
