@@ -32,8 +32,8 @@ namespace FF4CCEditor
 		/// Reassigned in InitializeForm for each chapter before any file is read.
 		/// </summary>
 		private string levelTAYPath = @"\tadat\sp\tadat_00_pro\";
-        private string levelTAYPrologue = @"0_level.dat";
-        private string startTAYPrologue = @"2_start.dat";
+        private string levelTAYFile = @"0_level.dat";
+        private string startTAYFile = @"2_start.dat";
 
         private CharacterData[] characterList;
         private string[] itemNames;
@@ -94,10 +94,10 @@ namespace FF4CCEditor
                     spellNames = FF4CCEditor.Properties.Resources.FF4CCSpells.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                     // Rotates entries 38, 39 and 40: 38 takes 39's name, 39 takes 40's, and 40
                     // takes the old 38.
-                    string ru = charNamesTA[38];
+                    string name = charNamesTA[38];
                     charNamesTA[38] = charNamesTA[39];
                     charNamesTA[39] = charNamesTA[40];
-                    charNamesTA[40] = ru;
+                    charNamesTA[40] = name;
                     // Chapter data is view-only by default. Only the original game (case 0)
                     // unlocks these fields and locks the level cap instead.
                     nudLevelCap.ReadOnly = false;
@@ -139,43 +139,43 @@ namespace FF4CCEditor
                             break;
                         case 1:
                             levelTAYPath = @"\tadat\sp\tadat_00_pro\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 2:
                             levelTAYPath = @"\tadat\sp\tadat_01_ryd\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 3:
                             levelTAYPath = @"\tadat\sp\tadat_02_yan\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 4:
                             levelTAYPath = @"\tadat\sp\tadat_03_pal\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 5:
                             levelTAYPath = @"\tadat\sp\tadat_04_edg\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 6:
                             levelTAYPath = @"\tadat\sp\tadat_05_pol\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
@@ -183,55 +183,55 @@ namespace FF4CCEditor
                             levelTAYPath = @"\tadat\sp\tadat_06_gil\";
                             // This chapter keeps its tables under different file numbers than the
                             // other chapters.
-                            levelTAYPrologue = @"1_level.dat";
-                            startTAYPrologue = @"4_start.dat";
+                            levelTAYFile = @"1_level.dat";
+                            startTAYFile = @"4_start.dat";
                             // For this chapter only, entries 37 and 40 are also exchanged on top
                             // of the rotation above.
-                            ru = charNamesTA[37];
+                            name = charNamesTA[37];
                             charNamesTA[37] = charNamesTA[40];
-                            charNamesTA[40] = ru;
+                            charNamesTA[40] = name;
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 8:
                             levelTAYPath = @"\tadat\sp\tadat_07_cai\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 9:
                             levelTAYPath = @"\tadat\sp\tadat_08_gol\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 10:
                             levelTAYPath = @"\tadat\sp\tadat_09_enda\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 11:
                             levelTAYPath = @"\tadat\sp\tadat_10_endb\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 12:
                             levelTAYPath = @"\tadat\sp\tadat_11_endc\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
                         case 13:
                             levelTAYPath = @"\tadat\sp\tadat_12_endd\";
-                            levelTAYPrologue = @"0_level.dat";
-                            startTAYPrologue = @"2_start.dat";
+                            levelTAYFile = @"0_level.dat";
+                            startTAYFile = @"2_start.dat";
                             GetPointers();
                             LoadCharacterData();
                             break;
@@ -279,7 +279,7 @@ namespace FF4CCEditor
 			{
 				// Built from the chapter folder chosen in InitializeForm. GetPointers must run
 				// after that switch sets levelTAYPath.
-				string path = dataPath + levelTAYPath + levelTAYPrologue;
+				string path = dataPath + levelTAYPath + levelTAYFile;
 				const int size = 40;
 				const int limit = 4;
 				int j = 0;
@@ -341,8 +341,8 @@ namespace FF4CCEditor
 		{
 			try
 			{
-				string path = dataPath + levelTAYPath + levelTAYPrologue;
-                string pathSta = dataPath + levelTAYPath + startTAYPrologue;
+				string path = dataPath + levelTAYPath + levelTAYFile;
+                string pathSta = dataPath + levelTAYPath + startTAYFile;
 				int size = 40;
                 int size2 = 99;
                 int limit = 17;
@@ -1673,7 +1673,7 @@ namespace FF4CCEditor
 
         #region eventos
 
-        #region datagridview1
+        #region dgvChar
         /// <summary>
         /// Also wired to CellClick and CellContentDoubleClick in the designer, so a single click
         /// loads the character too.
@@ -1794,7 +1794,7 @@ namespace FF4CCEditor
             // of MoveUp or MoveDown.
             e.Handled = true;
         }
-        #endregion datagridview1
+        #endregion dgvChar
 
         #region text
 

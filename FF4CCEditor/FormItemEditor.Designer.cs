@@ -132,11 +132,11 @@ namespace FF4CCEditor
             this.dgvItems.Name = "dgvItems";
             this.dgvItems.Size = new System.Drawing.Size(240, 435);
             this.dgvItems.TabIndex = 17;
-            this.dgvItems.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMonsters_CellDoubleClick);
-            this.dgvItems.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMonsters_CellDoubleClick);
-            this.dgvItems.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMonsters_CellDoubleClick);
-            this.dgvItems.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMonsters_CellDoubleClick);
-            this.dgvItems.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvMonsters_KeyDown);
+            this.dgvItems.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellDoubleClick);
+            this.dgvItems.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellDoubleClick);
+            this.dgvItems.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellDoubleClick);
+            this.dgvItems.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellDoubleClick);
+            this.dgvItems.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvItems_KeyDown);
             // 
             // lbType
             // 

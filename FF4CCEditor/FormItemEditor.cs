@@ -937,7 +937,7 @@ namespace FF4CCEditor
             }
         }
 
-        private void dgvMonsters_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvItems_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -1041,7 +1041,7 @@ namespace FF4CCEditor
             }
         }
 
-        private void dgvMonsters_KeyDown(object sender, KeyEventArgs e)
+        private void dgvItems_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode.Equals(Keys.Up)) MoveUp(dgvItems);
             if (e.KeyCode.Equals(Keys.Down)) MoveDown(dgvItems);

@@ -681,7 +681,7 @@ namespace FF4CCEditor
             this.btSave.TabIndex = 22;
             this.btSave.Text = "Save Changes to File";
             this.btSave.UseVisualStyleBackColor = true;
-            this.btSave.Click += new System.EventHandler(this.button1_Click);
+            this.btSave.Click += new System.EventHandler(this.btSave_Click);
             // 
             // clbSpecialFlags
             // 
@@ -979,7 +979,7 @@ namespace FF4CCEditor
             this.btSpeed.Text = "Patch Eboot";
             this.btSpeed.UseVisualStyleBackColor = true;
             this.btSpeed.Visible = false;
-            this.btSpeed.Click += new System.EventHandler(this.button2_Click);
+            this.btSpeed.Click += new System.EventHandler(this.btSpeed_Click);
             // 
             // gbSpecialFlags
             // 

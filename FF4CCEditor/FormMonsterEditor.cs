@@ -1675,8 +1675,8 @@ namespace FF4CCEditor
             }
         }
         #endregion
-        #region button1_Click
-        private void button1_Click(object sender, EventArgs e)
+        #region btSave_Click
+        private void btSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1734,44 +1734,42 @@ namespace FF4CCEditor
                 int numberOfMonsters = 288;
                 int bytesPerMonsterStage1 = 28;
                 int l = 0;
-                // This local m hides the field m, and the local address3 hides its field. The
-                // field address is therefore reached as this.address.
-                int m = 0;
-                int address3 = 0;
+                int k = 0;
+                int offset = 0;
                 int value = 0;
                 if (debug)
                     destination = monsterTESTpath + eboot;
                 byte[] blocks = File.ReadAllBytes(destination);
                 #region Stage1
-                foreach (var item in blocks.Skip(this.address))
+                foreach (var item in blocks.Skip(address))
                 {
                     switch (l)
                     {
                         case 21:
                             // The offset is the table start, plus 21, plus 28 per record already
                             // passed.
-                            address3 = (this.address + 21) + (m * 28);
+                            offset = (address + 21) + (k * bytesPerMonsterStage1);
                             value = Convert.ToInt32(item);
                             value = value * 2;
                             if (value > 255)
                                 value = 255;
-                            blocks[address3] = (byte)value;
+                            blocks[offset] = (byte)value;
                             break;
                         case 22:
-                            address3 = (this.address + 22) + (m * 28);
+                            offset = (address + 22) + (k * bytesPerMonsterStage1);
                             value = Convert.ToInt32(item);
                             value = value * 2;
                             if (value > 255)
                                 value = 255;
-                            blocks[address3] = (byte)value;
+                            blocks[offset] = (byte)value;
                             break;
                     }
                     l++;
                     if (l == bytesPerMonsterStage1)
                     {
                         l = 0;
-                        m++;
-                        if (m == numberOfMonsters)
+                        k++;
+                        if (k == numberOfMonsters)
                             break;
                     }
                 }
@@ -1784,7 +1782,7 @@ namespace FF4CCEditor
             }
         }
         #endregion
-        private void button2_Click(object sender, EventArgs e)
+        private void btSpeed_Click(object sender, EventArgs e)
         {
             DuplicateSpeed();
         }
@@ -2107,7 +2105,7 @@ namespace FF4CCEditor
                 MessageBox.Show(e.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
-        #endregion RestoreBacup
+        #endregion RestoreBackup
         private void btBackup_Click(object sender, EventArgs e)
         {
             DialogResult result = MessageBox.Show("Would you like to restore a backup of the MonsterFile?", "Restore Backup", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

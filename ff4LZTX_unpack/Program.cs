@@ -7,7 +7,7 @@ namespace ff4LZTX_unpack
 {
     class Program
     {
-        private static BinaryWriter b1;
+        private static BinaryWriter writer;
 
         static void Main(string[] args)
         {
@@ -42,15 +42,15 @@ namespace ff4LZTX_unpack
             FileStream lzstream = File.OpenRead(filename);
             FileStream fs = null;
 
-            Int32 magi = 0;
+            Int32 magic = 0;
 
             if (".tm2" == Path.GetExtension(filename))
             {
                 lzstream.Read(checkMagic, 0, 4);
-                magi = BitConverter.ToInt32(checkMagic, 0);
+                magic = BitConverter.ToInt32(checkMagic, 0);
 
                 // Files without this header are skipped.
-                if (magi != 0x58545A4C)
+                if (magic != 0x58545A4C)
                 {
                     lzstream.Close();
                     return;
@@ -60,7 +60,7 @@ namespace ff4LZTX_unpack
                 fs = File.Create(path.ToString());
 
                 lzstream.Seek(8, SeekOrigin.Begin);
-                b1 = new BinaryWriter(fs);
+                writer = new BinaryWriter(fs);
 
                 byte[] decompbuff = new byte[lzstream.Length-8];
                 lzstream.Read(decompbuff, 0, decompbuff.Length);
@@ -72,9 +72,9 @@ namespace ff4LZTX_unpack
             {
                 lzstream.Seek(5, SeekOrigin.Begin);
                 lzstream.Read(checkMagic, 0, 4);
-                magi = BitConverter.ToInt32(checkMagic, 0);
+                magic = BitConverter.ToInt32(checkMagic, 0);
 
-                if (magi != 0x324D4954)
+                if (magic != 0x324D4954)
                 {
                     lzstream.Close();
                     return;
@@ -86,7 +86,7 @@ namespace ff4LZTX_unpack
                 // Only the first four bytes are skipped, so the header checked at offset 5 falls
                 // inside the compressed data.
                 lzstream.Seek(4, SeekOrigin.Begin);
-                b1 = new BinaryWriter(fs);
+                writer = new BinaryWriter(fs);
 
                 byte[] decompbuff = new byte[lzstream.Length - 4];
                 lzstream.Read(decompbuff, 0, decompbuff.Length);
@@ -102,7 +102,7 @@ namespace ff4LZTX_unpack
         /// <summary>
         /// Expands an LZSS-style stream: each flag byte governs up to eight items, a set bit
         /// meaning one literal byte and a clear bit a two-byte back-reference into a 4096-byte
-        /// ring. Output goes through b1, so it must be set first.
+        /// ring. Output goes through writer, so it must be set first.
         /// </summary>
         private static void DecompressBlock(byte[] InBufi)
         {
@@ -174,7 +174,7 @@ namespace ff4LZTX_unpack
 
         public static void write_byte(int b)
         {
-            b1.Write((byte) b);
+            writer.Write((byte) b);
         }
     }
 }

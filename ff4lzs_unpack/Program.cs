@@ -92,7 +92,7 @@ namespace ff4lzs_unpack
 
             // Prefixing the record's number keeps entries with equal names from overwriting each
             // other, e.g. "3_" plus the cleaned name.
-            string newOutFile = pos.ToString() + "_" + CleanFileName1(outfilename);
+            string newOutFile = pos.ToString() + "_" + CleanFileName(outfilename);
 
             BinaryWriter writer = new BinaryWriter(File.Open(newOutFile, FileMode.Create));
             reader.BaseStream.Seek(offset, SeekOrigin.Begin);
@@ -103,7 +103,7 @@ namespace ff4lzs_unpack
             reader.BaseStream.Seek(startpos, SeekOrigin.Begin);
 
         }
-        public static string CleanFileName1(string filename)
+        public static string CleanFileName(string filename)
         {
 
             string s = filename;

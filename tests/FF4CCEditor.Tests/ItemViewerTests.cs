@@ -48,16 +48,16 @@ namespace FF4CCEditor.Tests
             ComboBox sets = Editor.Field<ComboBox>(form, "cbItemSet");
             DataGridView grid = Editor.Field<DataGridView>(form, "dgvItems");
             Assert.Equal(325, grid.Rows.Count);
-            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 252);
+            Editor.ClickRow(form, "dgvItems_CellDoubleClick", 252);
             Assert.Equal(new decimal[] { 99, 0x01001F40 }, new[] { "nudAttack", "nudValue" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
             Assert.Equal("Swords", Editor.Field<TextBox>(form, "tbType").Text);
             Assert.Contains("00 00 00 00 63 00 ", Editor.Answer(() => Editor.Click(form, "btDebug_Click")).Single());
-            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 200);
+            Editor.ClickRow(form, "dgvItems_CellDoubleClick", 200);
             Assert.Equal(47, Editor.Field<ComboBox>(form, "cbUseEffect").SelectedIndex);
 
             Assert.Empty(Editor.Answer(() => sets.SelectedIndex = 0));
             Assert.Equal(2, grid.Rows.Count);
-            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 1);
+            Editor.ClickRow(form, "dgvItems_CellDoubleClick", 1);
             Assert.Equal("Swords", Editor.Field<TextBox>(form, "tbType").Text);
             Assert.Equal(new decimal[] { 1500, 42, 90, 3, 4, -2, 2, 1, 0, 5 }, new[] { "nudValue", "nudAttack", "nudHitRate", "nudMagicDefense", "nudMagicEvasionRate", "nudSTR", "nudSPD", "nudSTA", "nudINT", "nudSPR" }.Select(name => Editor.Field<NumericUpDown>(form, name).Value));
             Assert.Equal(12, Editor.Field<ComboBox>(form, "cbUseEffect").SelectedIndex);
@@ -67,7 +67,7 @@ namespace FF4CCEditor.Tests
             // Debug shows the record of the chosen set's own file.
             Assert.Empty(Editor.Answer(() => sets.SelectedIndex = 1));
             Assert.Equal(3, grid.Rows.Count);
-            Editor.ClickRow(form, "dgvMonsters_CellDoubleClick", 1);
+            Editor.ClickRow(form, "dgvItems_CellDoubleClick", 1);
             Assert.Equal("Axes", Editor.Field<TextBox>(form, "tbType").Text);
             string debug = Editor.Answer(() => Editor.Click(form, "btDebug_Click")).Single();
             Assert.StartsWith("item 1 - Item 001", debug);

@@ -66,7 +66,7 @@ namespace FF4CCEditor.Tests
             Assert.Equal(new[] { 5, 6, 1 }, new[] { "cbItem1", "cbItem2", "cbATB" }.Select(name => Editor.Field<ComboBox>(form, name).SelectedIndex));
             Assert.True(Editor.Field<CheckBox>(form, "cbBoss").Checked);
             hp.Value = 1600;
-            Assert.Single(Editor.Answer(() => Editor.Click(form, "button1_Click")));
+            Assert.Single(Editor.Answer(() => Editor.Click(form, "btSave_Click")));
             Assert.Equal(eboot, File.ReadAllBytes("backup/EBOOT.BIN"));
             Assert.Equal(1600, BitConverter.ToInt32(File.ReadAllBytes("edited/EBOOT.BIN"), 2799480 + 4));
             Assert.Equal(File.ReadAllBytes("edited/EBOOT.BIN"), File.ReadAllBytes("EBOOT.BIN"));
@@ -97,7 +97,7 @@ namespace FF4CCEditor.Tests
             Assert.Equal(first, Shown(form));
 
             hp.Value = 4321;
-            Assert.Equal(new[] { "The monster data for the current monster will be saved to file." }, Editor.Answer(() => Editor.Click(form, "button1_Click")));
+            Assert.Equal(new[] { "The monster data for the current monster will be saved to file." }, Editor.Answer(() => Editor.Click(form, "btSave_Click")));
             byte[] saved = (byte[])gil.Clone();
             BitConverter.GetBytes(4321).CopyTo(saved, 2 + 50 + 1 + 2 + 1);
             foreach (string copy in copies)
