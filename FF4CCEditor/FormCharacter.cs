@@ -1826,9 +1826,8 @@ namespace FF4CCEditor
 			}
 			else if (mode == TextureFormatMode.Metadata) // Metadata
 			{
-				var xml = XmlMetadataReader.Create(stream);
-				mr = xml;
-				serializer = TextureFormatSerializerProvider.FromMetadata(xml);
+				mr = XmlMetadataReader.Create(stream);
+				serializer = TextureFormatSerializerProvider.FromMetadata(mr);
 			}
 			else // Unspecified, so we need to guess
 			{
@@ -1839,9 +1838,8 @@ namespace FF4CCEditor
 
 				if (serializer == null)
 				{
-					var xml = XmlMetadataReader.Create(stream);
-					mr = xml;
-					serializer = TextureFormatSerializerProvider.FromMetadata(xml);
+					mr = XmlMetadataReader.Create(stream);
+					serializer = TextureFormatSerializerProvider.FromMetadata(mr);
 					mode = TextureFormatMode.Metadata;
 				}
 			}
@@ -2045,8 +2043,7 @@ namespace FF4CCEditor
             {
                 // Switching games reloads from the folder already chosen. Before a folder is
                 // picked this path is empty and nothing is read.
-                string path = dataPath;
-                InitializeForm (path);
+                InitializeForm (dataPath);
             }
             catch(Exception ex)
             {

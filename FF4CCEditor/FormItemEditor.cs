@@ -1185,10 +1185,9 @@ namespace FF4CCEditor
         {
             try
             {
-                string path = dataPath;
                 // Switching sets reloads from the same folder. With no folder chosen yet the path
                 // is empty and nothing loads.
-                InitializeForm(path);
+                InitializeForm(dataPath);
             }
             catch (Exception er)
             {

@@ -317,9 +317,8 @@ namespace FF4CCEditor
 			}
 			else if (mode == TextureFormatMode.Metadata)
 			{
-				var metadataStream = XmlMetadataReader.Create(stream);
-				metaReader = metadataStream;
-				serializer = TextureFormatSerializerProvider.FromMetadata(metadataStream);
+				metaReader = XmlMetadataReader.Create(stream);
+				serializer = TextureFormatSerializerProvider.FromMetadata(metaReader);
 			}
 			else // Unspecified
 			{
@@ -329,9 +328,8 @@ namespace FF4CCEditor
 				if (serializer == null)
 				{
 					// Check if the input stream is using metadata format
-					var metadataStream = XmlMetadataReader.Create(stream);
-					metaReader = metadataStream;
-					serializer = TextureFormatSerializerProvider.FromMetadata(metadataStream);
+					metaReader = XmlMetadataReader.Create(stream);
+					serializer = TextureFormatSerializerProvider.FromMetadata(metaReader);
 					mode = TextureFormatMode.Metadata;
 				}
 			}

@@ -200,7 +200,6 @@ namespace FF4CCEditor
                     break;
 
             }
-            this.messages = null;
             this.messages = new MessageData[totalMessages];
             for (int i = 0; i < totalMessages; i++)
             {
@@ -238,8 +237,7 @@ namespace FF4CCEditor
 
                 if (drFolder == DialogResult.OK)
                 {
-                    String dataPath = fbd.SelectedPath;
-                    this.dataPath = dataPath;
+                    this.dataPath = fbd.SelectedPath;
                     this.messages = new MessageData[totalMessages];
                     for (int i = 0; i < totalMessages; i++)
                     {

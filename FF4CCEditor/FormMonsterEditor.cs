@@ -916,8 +916,7 @@ namespace FF4CCEditor
                 int value = (int)nudHP.Value;
                 // Integer division drops the remainder, so HP 1000 shows MP 62. nudMP is disabled,
                 // and neither save path reads it.
-                int value2 = value / 16;
-                nudMP.Value = value2;
+                nudMP.Value = value / 16;
             }
             catch (Exception ex)
             {
@@ -957,21 +956,21 @@ namespace FF4CCEditor
             try
             {
                 MonsterData monster = new MonsterData();
-                if (name[0] == (byte)131)
+                if (name[0] == 131)
                 {
                     if (monster.decodeTableJP1[name[1]] == "")
                         nameNihongo = nameNihongo + "<0x" + name[1].ToString("X") + ">";
                     else
                         nameNihongo = nameNihongo + monster.decodeTableJP1[name[1]];
                 }
-                else if (name[0] == (byte)129)
+                else if (name[0] == 129)
                 {
                     if (monster.decodeTableJP2[name[1]] == "")
                         nameNihongo = nameNihongo + "?";
                     else
                         nameNihongo = nameNihongo + monster.decodeTableJP2[name[1]];
                 }
-                else if (name[0] == (byte)130)
+                else if (name[0] == 130)
                 {
                     if (monster.decodeTableJP3[name[1]] == "")
                         nameNihongo = nameNihongo + "|0x" + name[0].ToString("X") + "|<0x" + name[1].ToString("X") + ">";
@@ -1011,7 +1010,7 @@ namespace FF4CCEditor
         /// </summary>
         private void OpenImportStream(Stream stream, string fullPath, TextureFormatMode mode)
         {
-            var serializer2 = default(TextureFormatSerializer);
+            TextureFormatSerializer serializer2 = null;
             MetadataReader metadata = null;
             if (mode == TextureFormatMode.Format)
                 serializer2 = TextureFormatSerializerProvider.FromStream(stream);
@@ -1027,7 +1026,7 @@ namespace FF4CCEditor
                 serializer2 = TextureFormatSerializerProvider.FromStream(stream);
                 mode = TextureFormatMode.Format;
 
-                if ((object)serializer2 == null)
+                if (serializer2 == null)
                 {
                     metadata = XmlMetadataReader.Create(stream);
                     serializer2 = TextureFormatSerializerProvider.FromMetadata(metadata);
@@ -1035,7 +1034,7 @@ namespace FF4CCEditor
                 }
             }
 
-            if ((object)serializer2 == null)
+            if (serializer2 == null)
             {
                 MessageBox.Show("Unsupported file format!",
                     "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1288,7 +1287,6 @@ namespace FF4CCEditor
         {
             try
             {
-                string path = dataPath;
                 // The backup folder next to the executable decides whether Restore is enabled. The
                 // save paths write backups to the relative .\backup folder, so both name the same
                 // place only when the current directory is the program's folder.
@@ -1324,7 +1322,7 @@ namespace FF4CCEditor
                         break;
                 }
                 // Reloads the whole list from the newly chosen set.
-                InitializeForm(path);
+                InitializeForm(dataPath);
             }
             catch (Exception ex)
             {
@@ -1358,10 +1356,9 @@ namespace FF4CCEditor
                             editstatus[i] = 1;
                             break;
                         case 4:
-                            byte[] temp_bytesMonster = new byte[4];
                             // GetBytes yields the low 32 bits least significant first, the same
                             // order the loader reads HP in.
-                            temp_bytesMonster = GetBytes(nudHP.Value);
+                            byte[] temp_bytesMonster = GetBytes(nudHP.Value);
                             bytes[i - 3] = temp_bytesMonster[0];
                             bytes[i - 2] = temp_bytesMonster[1];
                             bytes[i - 1] = temp_bytesMonster[2];
@@ -1372,8 +1369,7 @@ namespace FF4CCEditor
                             editstatus[i] = 1;
                             break;
                         case 8:
-                            byte[] temp_bytesXP = new byte[4];
-                            temp_bytesXP = GetBytes(nudXP.Value);
+                            byte[] temp_bytesXP = GetBytes(nudXP.Value);
                             bytes[i - 3] = temp_bytesXP[0];
                             bytes[i - 2] = temp_bytesXP[1];
                             bytes[i - 1] = temp_bytesXP[2];
@@ -1384,8 +1380,7 @@ namespace FF4CCEditor
                             editstatus[i] = 1;
                             break;
                         case 12:
-                            byte[] temp_bytesGil = new byte[4];
-                            temp_bytesGil = GetBytes(nudGil.Value);
+                            byte[] temp_bytesGil = GetBytes(nudGil.Value);
                             bytes[i - 3] = temp_bytesGil[0];
                             bytes[i - 2] = temp_bytesGil[1];
                             bytes[i - 1] = temp_bytesGil[2];
@@ -1492,34 +1487,30 @@ namespace FF4CCEditor
                             editstatus[i] = 1;
                             break;
                         case 31:
-                            byte[] bytesItem1 = new byte[2];
                             // Only the first two of GetBytes' bytes are kept, the low 16 bits of
                             // the item number.
-                            bytesItem1 = GetBytes(cbItem1.SelectedIndex);
+                            byte[] bytesItem1 = GetBytes(cbItem1.SelectedIndex);
                             bytes[i - 1] = bytesItem1[0];
                             bytes[i] = bytesItem1[1];
                             editstatus[i - 1] = 1;
                             editstatus[i] = 1;
                             break;
                         case 33:
-                            byte[] bytesItem2 = new byte[2];
-                            bytesItem2 = GetBytes(cbItem2.SelectedIndex);
+                            byte[] bytesItem2 = GetBytes(cbItem2.SelectedIndex);
                             bytes[i - 1] = bytesItem2[0];
                             bytes[i] = bytesItem2[1];
                             editstatus[i - 1] = 1;
                             editstatus[i] = 1;
                             break;
                         case 35:
-                            byte[] bytesItem3 = new byte[2];
-                            bytesItem3 = GetBytes(cbItem3.SelectedIndex);
+                            byte[] bytesItem3 = GetBytes(cbItem3.SelectedIndex);
                             bytes[i - 1] = bytesItem3[0];
                             bytes[i] = bytesItem3[1];
                             editstatus[i - 1] = 1;
                             editstatus[i] = 1;
                             break;
                         case 37:
-                            byte[] bytesItem4 = new byte[2];
-                            bytesItem4 = GetBytes(cbItem4.SelectedIndex);
+                            byte[] bytesItem4 = GetBytes(cbItem4.SelectedIndex);
                             bytes[i - 1] = bytesItem4[0];
                             bytes[i] = bytesItem4[1];
                             editstatus[i - 1] = 1;
@@ -1700,9 +1691,8 @@ namespace FF4CCEditor
                             EditMonsterEboot(m.Id);
                             break;
                     }
-                    string path = dataPath;
                     // Reloads from disk so the grid and m show what was written.
-                    InitializeForm(path);
+                    InitializeForm(dataPath);
                     // m.Id stays valid across the reload because Id is the array position, which
                     // is also the row.
                     dgvMonsters.CurrentCell = dgvMonsters.Rows[m.Id].Cells[0];
@@ -1824,8 +1814,7 @@ namespace FF4CCEditor
                             break;
                         case 7:
                             offset = address + 7 + (monsterID * 28);
-                            byte[] bytesMonsterHp = new byte[4];
-                            bytesMonsterHp = GetBytes(nudHP.Value);
+                            byte[] bytesMonsterHp = GetBytes(nudHP.Value);
                             // HP takes four bytes at positions 4-7, least significant first.
                             blocks[offset - 3] = bytesMonsterHp[0];
                             blocks[offset - 2] = bytesMonsterHp[1];
@@ -1834,8 +1823,7 @@ namespace FF4CCEditor
                             break;
                         case 9:
                             offset = address + 9 + (monsterID * 28);
-                            byte[] bytesMonsterXP = new byte[2];
-                            bytesMonsterXP = GetBytes(nudXP.Value);
+                            byte[] bytesMonsterXP = GetBytes(nudXP.Value);
                             // XP and Gil have two bytes each, so only the low 16 bits are kept:
                             // 70000 is stored as 4464.
                             blocks[offset - 1] = bytesMonsterXP[0];
@@ -1843,8 +1831,7 @@ namespace FF4CCEditor
                             break;
                         case 11:
                             offset = address + 11 + (monsterID * 28);
-                            byte[] bytesMonsterGil = new byte[2];
-                            bytesMonsterGil = GetBytes(nudGil.Value);
+                            byte[] bytesMonsterGil = GetBytes(nudGil.Value);
                             blocks[offset - 1] = bytesMonsterGil[0];
                             blocks[offset] = bytesMonsterGil[1];
                             break;
@@ -2017,29 +2004,25 @@ namespace FF4CCEditor
                             break;
                         case 3:
                             offset = address3 + 3 + (monsterID * bytesPerMonsterStage3);
-                            byte[] bytesItem1 = new byte[2];
-                            bytesItem1 = GetBytes(cbItem1.SelectedIndex);
+                            byte[] bytesItem1 = GetBytes(cbItem1.SelectedIndex);
                             blocks[offset - 1] = bytesItem1[0];
                             blocks[offset] = bytesItem1[1];
                             break;
                         case 5:
                             offset = address3 + 5 + (monsterID * bytesPerMonsterStage3);
-                            byte[] bytesItem2 = new byte[2];
-                            bytesItem2 = GetBytes(cbItem2.SelectedIndex);
+                            byte[] bytesItem2 = GetBytes(cbItem2.SelectedIndex);
                             blocks[offset - 1] = bytesItem2[0];
                             blocks[offset] = bytesItem2[1];
                             break;
                         case 7:
                             offset = address3 + 7 + (monsterID * bytesPerMonsterStage3);
-                            byte[] bytesItem3 = new byte[2];
-                            bytesItem3 = GetBytes(cbItem3.SelectedIndex);
+                            byte[] bytesItem3 = GetBytes(cbItem3.SelectedIndex);
                             blocks[offset - 1] = bytesItem3[0];
                             blocks[offset] = bytesItem3[1];
                             break;
                         case 9:
                             offset = address3 + 9 + (monsterID * bytesPerMonsterStage3);
-                            byte[] bytesItem4 = new byte[2];
-                            bytesItem4 = GetBytes(cbItem4.SelectedIndex);
+                            byte[] bytesItem4 = GetBytes(cbItem4.SelectedIndex);
                             blocks[offset - 1] = bytesItem4[0];
                             blocks[offset] = bytesItem4[1];
                             break;
@@ -2093,8 +2076,7 @@ namespace FF4CCEditor
                         break;
 
                 }
-                string path = dataPath;
-                InitializeForm(path);
+                InitializeForm(dataPath);
                 dgvMonsters.CurrentCell = dgvMonsters.Rows[m.Id].Cells[0];
                 ActiveControl = dgvMonsters;
                 FillMonster(m.Id);

@@ -104,9 +104,8 @@ namespace ff4LZTX_unpack
         /// meaning one literal byte and a clear bit a two-byte back-reference into a 4096-byte
         /// ring. Output goes through writer, so it must be set first.
         /// </summary>
-        private static void DecompressBlock(byte[] InBufi)
+        private static void DecompressBlock(byte[] InBuff)
         {
-            byte[] InBuff = InBufi;
             uint ringSize = 0xfff,
                     LoadLen = 0xF;
 
@@ -140,7 +139,7 @@ namespace ff4LZTX_unpack
                             loadbytes = ((uint)InBuff[ipos + 1] & 0xF)+0x3;
                             // Offset is 12 bits: the high nibble of the second byte over the first
                             // byte, e.g. bytes 0x34 0x52 give offset 0x534 and length 2 + 3 = 5.
-                            uint rpos = (((uint)(InBuff[ipos + 1] >> 0x4)) << 8) + (uint)InBuff[ipos];
+                            uint rpos = (((uint)(InBuff[ipos + 1] >> 0x4)) << 8) + InBuff[ipos];
                             ipos = ipos + 0x2;
 
                             for (i = 0x0; i < loadbytes; i++)

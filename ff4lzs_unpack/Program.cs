@@ -106,8 +106,7 @@ namespace ff4lzs_unpack
         public static string CleanFileName(string filename)
         {
 
-            string s = filename;
-            s = String.Concat(s.Split(Path.GetInvalidFileNameChars(), StringSplitOptions.RemoveEmptyEntries));
+            string s = String.Concat(filename.Split(Path.GetInvalidFileNameChars(), StringSplitOptions.RemoveEmptyEntries));
             // Names longer than 250 characters are cut to the first 250.
             if (s.Length > 250) s = s.Substring(0, 250);
             return s;
