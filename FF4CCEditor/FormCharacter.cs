@@ -291,7 +291,7 @@ namespace FF4CCEditor
 
 				// Always 40 slots. If the file has fewer than 4 + 160 bytes, the slots past its
 				// end stay 0.
-				pointers = new int[40];
+				pointers = new int[size];
 
                 foreach (byte b in dataOri.Skip(4))
 				{
@@ -309,7 +309,7 @@ namespace FF4CCEditor
 									Enumerable.Reverse(addr);
 									pointers[k] = BitConverter.ToInt32(addr, 0);
 									
-									for(int i = 0; i < 4; i++)
+									for(int i = 0; i < limit; i++)
 									{
 										addr[i] = 0;
 									}

@@ -1244,7 +1244,7 @@ namespace FF4CCEditor
 								case 0x00: continue;
 								// Unpassable
 								case 0x01:
-									graphics.DrawImage(Resources.redTileT, new Point(j * 32, i * 32));
+									graphics.DrawImage(Resources.redTileT, new Point(j * pixel, i * pixel));
 									break;
 								case 0x20:
 								case 0x21:
@@ -1257,18 +1257,18 @@ namespace FF4CCEditor
 								case 0x28:
 								case 0x29:
 									if(takarabako){
-										graphicsTa.DrawImage(Resources.takarabako, new Point(j * 32, i * 32));
+										graphicsTa.DrawImage(Resources.takarabako, new Point(j * pixel, i * pixel));
 									}
-									graphics.DrawImage(Resources.greenTileT, new Point(j * 32, i * 32));
+									graphics.DrawImage(Resources.greenTileT, new Point(j * pixel, i * pixel));
 									break;
 								case 0x50:
 									if(takarabako){
-										graphicsTa.DrawImage(Resources.takarabakoOPEN, new Point(j * 32, i * 32));
+										graphicsTa.DrawImage(Resources.takarabakoOPEN, new Point(j * pixel, i * pixel));
 									}
-									graphics.DrawImage(Resources.blueTileT, new Point(j * 32, i * 32));
+									graphics.DrawImage(Resources.blueTileT, new Point(j * pixel, i * pixel));
 									break;
 								default:
-									graphics.DrawImage(Resources.blueTileT, new Point(j * 32, i * 32));
+									graphics.DrawImage(Resources.blueTileT, new Point(j * pixel, i * pixel));
 									break;
 							}
 						}							

@@ -1809,11 +1809,11 @@ namespace FF4CCEditor
                     switch (l)
                     {
                         case 0:
-                            offset = address + (monsterID * 28);
+                            offset = address + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudLevel.Value;
                             break;
                         case 7:
-                            offset = address + 7 + (monsterID * 28);
+                            offset = address + 7 + (monsterID * bytesPerMonsterStage1);
                             byte[] bytesMonsterHp = GetBytes(nudHP.Value);
                             // HP takes four bytes at positions 4-7, least significant first.
                             blocks[offset - 3] = bytesMonsterHp[0];
@@ -1822,7 +1822,7 @@ namespace FF4CCEditor
                             blocks[offset] = bytesMonsterHp[3];
                             break;
                         case 9:
-                            offset = address + 9 + (monsterID * 28);
+                            offset = address + 9 + (monsterID * bytesPerMonsterStage1);
                             byte[] bytesMonsterXP = GetBytes(nudXP.Value);
                             // XP and Gil have two bytes each, so only the low 16 bits are kept:
                             // 70000 is stored as 4464.
@@ -1830,41 +1830,41 @@ namespace FF4CCEditor
                             blocks[offset] = bytesMonsterXP[1];
                             break;
                         case 11:
-                            offset = address + 11 + (monsterID * 28);
+                            offset = address + 11 + (monsterID * bytesPerMonsterStage1);
                             byte[] bytesMonsterGil = GetBytes(nudGil.Value);
                             blocks[offset - 1] = bytesMonsterGil[0];
                             blocks[offset] = bytesMonsterGil[1];
                             break;
                         case 12:
-                            offset = address + 12 + (monsterID * 28);
+                            offset = address + 12 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudHitsAttack.Value;
                             break;
                         case 13:
-                            offset = address + 13 + (monsterID * 28);
+                            offset = address + 13 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudSTR.Value;
                             break;
                         case 14:
-                            offset = address + 14 + (monsterID * 28);
+                            offset = address + 14 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudPercentageAttack.Value;
                             break;
                         case 16:
-                            offset = address + 16 + (monsterID * 28);
+                            offset = address + 16 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudDefense.Value;
                             break;
                         case 19:
-                            offset = address + 19 + (monsterID * 28);
+                            offset = address + 19 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudMagicDefense.Value;
                             break;
                         case 21:
-                            offset = address + 21 + (monsterID * 28);
+                            offset = address + 21 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudMinSpeed.Value;
                             break;
                         case 22:
-                            offset = address + 22 + (monsterID * 28);
+                            offset = address + 22 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudMaxSpeed.Value;
                             break;
                         case 23:
-                            offset = address + 23 + (monsterID * 28);
+                            offset = address + 23 + (monsterID * bytesPerMonsterStage1);
                             switch (cbATB.SelectedIndex)
                             {
                                 case 0:
@@ -1883,11 +1883,11 @@ namespace FF4CCEditor
                             blocks[offset] = (byte)value;
                             break;
                         case 25:
-                            offset = address + 25 + (monsterID * 28);
+                            offset = address + 25 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = (byte)nudSpellPower.Value;
                             break;
                         case 26:
-                            offset = address + 26 + (monsterID * 28);
+                            offset = address + 26 + (monsterID * bytesPerMonsterStage1);
                             // The byte is cleared before the checked entries are ORed in, so
                             // unchecking an entry removes its bit.
                             blocks[offset] = 0;
@@ -1897,7 +1897,7 @@ namespace FF4CCEditor
                             }
                             break;
                         case 27:
-                            offset = address + 27 + (monsterID * 28);
+                            offset = address + 27 + (monsterID * bytesPerMonsterStage1);
                             blocks[offset] = 0;
                             foreach (var item2 in clbType.CheckedIndices)
                             {
