@@ -352,7 +352,7 @@ namespace FF4CCEditor
 					SetTexture(serializer.Import(metaReader, Path.GetDirectoryName(fullPath), Path.GetFileNameWithoutExtension(fullPath)), i, bg);
 					break;
 				default:
-					throw new global::System.Exception("Should never happen!");
+					throw new Exception("Should never happen!");
 			}
 
 			if (metaReader != null)
