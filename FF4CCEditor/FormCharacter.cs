@@ -1796,7 +1796,7 @@ namespace FF4CCEditor
         }
         #endregion dgvChar
 
-        #region text
+        #region texture
 
         private void openTiles(string name, TextureFormatMode mode)
         {
@@ -1877,7 +1877,7 @@ namespace FF4CCEditor
 			((TIM2Texture)texture).Swizzled = true;
 		}
 
-		#endregion text
+		#endregion texture
 
         private void LoadPicture(int id)
         {
